@@ -32,7 +32,7 @@ namespace MSFlexGridWizard
         
         public void Dispose() {
             // Cleanup runs before finalization is suppressed, so the finalizer does not repeat it.
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }
