@@ -56,9 +56,8 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("BottomBackColor", ActiveXInvokeKind.PropertySet);
                 }
-                // The int from GetOleColorFromColor is cast to uint to match the ComAliasName
-                // UInt32 type the control expects.
-                ocx.BottomBackColor = (uint)AxHost.GetOleColorFromColor(value);
+                // GetOleColorFromColor gives the UInt32 named by ComAliasName, which the control expects.
+                ocx.BottomBackColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -76,7 +75,7 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("DateBackColor", ActiveXInvokeKind.PropertySet);
                 }
-                ocx.DateBackColor = (uint)AxHost.GetOleColorFromColor(value);
+                ocx.DateBackColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -94,7 +93,7 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("GridLinesColor", ActiveXInvokeKind.PropertySet);
                 }
-                ocx.GridLinesColor = (uint)AxHost.GetOleColorFromColor(value);
+                ocx.GridLinesColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -112,7 +111,7 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("SelectColor", ActiveXInvokeKind.PropertySet);
                 }
-                ocx.SelectColor = (uint)AxHost.GetOleColorFromColor(value);
+                ocx.SelectColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -164,7 +163,7 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("TitleBackColor", ActiveXInvokeKind.PropertySet);
                 }
-                ocx.TitleBackColor = (uint)AxHost.GetOleColorFromColor(value);
+                ocx.TitleBackColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -182,7 +181,7 @@ namespace AxCnCalendar2 {
                 if ((ocx == null)) {
                     throw new InvalidActiveXStateException("WeekBackColor", ActiveXInvokeKind.PropertySet);
                 }
-                ocx.WeekBackColor = (uint)AxHost.GetOleColorFromColor(value);
+                ocx.WeekBackColor = AxHost.GetOleColorFromColor(value);
             }
         }
         
@@ -226,40 +225,35 @@ namespace AxCnCalendar2 {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetChineseDate", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetChineseDate(theDate);
-            return returnValue;
+            return ocx.GetChineseDate(theDate);
         }
         
         public virtual string GetChineseYear(System.DateTime theDate) {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetChineseYear", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetChineseYear(theDate);
-            return returnValue;
+            return ocx.GetChineseYear(theDate);
         }
         
         public virtual string GetChineseMonth(System.DateTime theDate) {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetChineseMonth", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetChineseMonth(theDate);
-            return returnValue;
+            return ocx.GetChineseMonth(theDate);
         }
         
         public virtual string GetChineseDay(System.DateTime theDate) {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetChineseDay", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetChineseDay(theDate);
-            return returnValue;
+            return ocx.GetChineseDay(theDate);
         }
         
         public virtual string GetChineseAnimal(System.DateTime theDate) {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetChineseAnimal", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetChineseAnimal(theDate);
-            return returnValue;
+            return ocx.GetChineseAnimal(theDate);
         }
         
         /// <summary>
@@ -270,12 +264,11 @@ namespace AxCnCalendar2 {
             if ((ocx == null)) {
                 throw new InvalidActiveXStateException("GetConstellation", ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = ocx.GetConstellation(theDate);
-            return returnValue;
+            return ocx.GetConstellation(theDate);
         }
         
         protected override void CreateSink() {
-            // Create a new instance of the EventMutlicaster class for processing all events
+            // Create a new instance of the AxCnCalendarEventMulticaster class for processing all events
             // generated by the ActiveX control. Use this class to multicast events
             // generated by the control to as many event delegates as are registered.
             try {
@@ -313,8 +306,7 @@ namespace AxCnCalendar2 {
         }
 
         internal void RaiseOnClickEvent(object sender, System.EventArgs e) {
-            // The delegate is copied once into the field test and call; with no handlers attached
-            // the event is dropped silently.
+            // With no handlers attached the event is dropped silently.
             if ((ClickEventDelegate != null)) {
                 ClickEventDelegate(sender, e);
             }
