@@ -20,10 +20,8 @@ namespace CnCalendar2
 
         private void Init()
         {
-            IConnectionPoint pConnectionPoint = null;
-            Guid riid = new Guid(new byte[] { 240, 150, 0xcf, 0xd6, 0x89, 0x1d, 150, 0x4a, 0x89, 0x8a, 0x68, 0xb8, 0x83, 0x6b, 0x77, 0x90 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pConnectionPoint);
-            this.m_ConnectionPoint = pConnectionPoint;
+            Guid riid = typeof(__CnCalendar).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -42,9 +40,7 @@ namespace CnCalendar2
                     // Each handler gets its own sink and cookie, because Unadvise needs the cookie
                     // of exactly that subscription.
                     __CnCalendar_SinkHelper sinkHelper = new __CnCalendar_SinkHelper();
-                    int cookie = 0;
-                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                    sinkHelper.m_dwCookie = cookie;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                     sinkHelper.m_ClickDelegate = value;
                     this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
@@ -64,7 +60,7 @@ namespace CnCalendar2
                         __CnCalendar_SinkHelper sinkHelper = (__CnCalendar_SinkHelper)this.m_aEventSinkHelpers[index];
                         // Only the first matching sink is removed, so a handler added twice needs
                         // two removes.
-                        if (sinkHelper.m_ClickDelegate != null && ((Delegate)sinkHelper.m_ClickDelegate).Equals(value))
+                        if (sinkHelper.m_ClickDelegate != null && sinkHelper.m_ClickDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

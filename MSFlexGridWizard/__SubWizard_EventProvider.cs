@@ -15,13 +15,10 @@ namespace MSFlexGridWizard
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP;
-            // The 16 bytes are the fixed identifier of the sub-wizard event interface, and lookup
-            // matches them exactly.
-            System.Guid eventId = new System.Guid(new byte[] { ((byte)(30)), ((byte)(25)), ((byte)(198)), ((byte)(190)), ((byte)(196)), ((byte)(230)), ((byte)(209)), ((byte)(17)), ((byte)(190)), ((byte)(125)), ((byte)(198)), ((byte)(56)), ((byte)(21)), ((byte)(0)), ((byte)(0)), ((byte)(0)) });
+            // The identifier of the sub-wizard event interface, which lookup matches exactly.
+            System.Guid eventId = typeof(MSFlexGridWizard.__SubWizard).GUID;
             // A component without this connection point makes the call fail, so Init throws.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pCP);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
